@@ -44,7 +44,13 @@ run_tests() {
   exit "$rc"
 }
 
+start_client() {
+  cd 002_MivavikWinPc/bin/Release/net48
+  if [ -n "${DISPLAY:-}" ]; then mono Mivavik.WinPc.exe; else xvfb-run -a -s "-screen 0 1280x900x24" mono Mivavik.WinPc.exe; fi
+}
+
 case "${1:-}" in
   test) install_packages; start_redis; build; run_tests ;;
+  start) install_packages; start_redis; build; start_client ;;
   *) echo "usage: bash run.sh test|start" >&2; exit 2 ;;
 esac
