@@ -41,7 +41,16 @@ run_tests() {
   rm -f "$out"
   if [ -z "${total:-}" ] || [ "$total" = 0 ]; then echo "no test ran" >&2; exit 1; fi
   echo "$((total - failed - errors)) passed, $((failed + errors)) failed"
-  exit "$rc"
+  return "$rc"
+}
+
+# The API stand-in on 127.0.0.1:8090, unless one answers there already; stopped when this script ends.
+start_api() {
+  (echo >/dev/tcp/127.0.0.1/8090) 2>/dev/null && return
+  (cd stubs/ApiServer/bin/Release/net48 && exec mono ApiServer.exe) &
+  trap "kill $! 2>/dev/null" EXIT
+  for _ in $(seq 100); do (echo >/dev/tcp/127.0.0.1/8090) 2>/dev/null && return; sleep 0.2; done
+  echo "the API stand-in did not start" >&2; exit 1
 }
 
 start_client() {
@@ -50,7 +59,7 @@ start_client() {
 }
 
 case "${1:-}" in
-  test) install_packages; start_redis; build; run_tests ;;
-  start) install_packages; start_redis; build; start_client ;;
+  test) install_packages; start_redis; build; start_api; run_tests ;;
+  start) install_packages; start_redis; build; start_api; start_client ;;
   *) echo "usage: bash run.sh test|start" >&2; exit 2 ;;
 esac

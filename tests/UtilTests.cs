@@ -14,16 +14,6 @@ namespace Mivavik.Tests
     /// </summary>
     public class UtilTests
     {
-        static UtilTests()
-        {
-            // Common's static fields read the current request's url: give this domain one too, for
-            // the helpers that need no more of a request.
-            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.Hosting.SimpleWorkerRequest(
-                "/", AppDomain.CurrentDomain.BaseDirectory, "api.ashx", "", new StringWriter()));
-            Assert.Equal(20, Common.PageSize);
-            System.Web.HttpContext.Current = null;
-        }
-
         internal static string Md5(string text)
         {
             using (MD5 md5 = MD5.Create())
@@ -43,7 +33,7 @@ namespace Mivavik.Tests
 
             JObject page = JObject.Parse(Web.Run("", () => Common.GetSuccess("ok", new[] { 1, 2 }, 2)));
             Assert.Equal(2, (int)page["count"]);
-            Assert.Equal(Common.PageSize, (int)page["pagesize"]);
+            Assert.Equal(20, (int)page["pagesize"]);
 
             JObject monitor = JObject.Parse(Web.Run("", () => Common.GetSuccess("ok", new int[0], 5, 3)));
             Assert.Equal(5, (int)monitor["count"]);
@@ -70,9 +60,8 @@ namespace Mivavik.Tests
         {
             object[] got = Web.Run("", () => new object[] { Common.IPAddress, Common.GetWebClientIP() });
             Assert.Equal(new object[] { "127.0.0.1", "127.0.0.1" }, got);
-            Assert.True(Common.IsIPAddress("192.168.1.20"));
-            Assert.False(Common.IsIPAddress("192.168.1"));
-            Assert.False(Common.IsIPAddress("a.b.c.d.e.f"));
+            Assert.Equal(new[] { true, false, false }, Web.Run("", () => new[] {
+                Common.IsIPAddress("192.168.1.20"), Common.IsIPAddress("192.168.1"), Common.IsIPAddress("a.b.c.d.e.f") }));
         }
 
         [Fact]
@@ -89,7 +78,7 @@ namespace Mivavik.Tests
             string sign = Md5("account=JalriVel_CLIENT&act=Login&key=YOUR_SIGN_KEY&timestamp=" + timestamp);
             Assert.True(Web.Run("act=Login&timestamp=" + timestamp + "&sign=" + sign, () => Common.CheckSign()));
             Assert.False(Web.Run("act=Regist&timestamp=" + timestamp + "&sign=" + sign, () => Common.CheckSign()));
-            Assert.False(Web.Run("act=Login&timestamp=" + timestamp + "&sign=0" + sign.Substring(1), () => Common.CheckSign()));
+            Assert.False(Web.Run("act=Login&timestamp=" + timestamp + "&sign=" + (sign[0] == '0' ? "1" : "0") + sign.Substring(1), () => Common.CheckSign()));
         }
 
         [Fact]
@@ -122,48 +111,47 @@ namespace Mivavik.Tests
         [Fact]
         public void TextHelpers()
         {
-            Assert.Equal("标题a", Common.FilterHTML("<p class=\"x\">标题</p>&nbsp;<br/>a"));
-            Assert.Equal(new[] { "a+b%26c", "a b&c", "" }, Web.Run("", () => new[] {
-                Common.UrlEncode("a b&c'"), Common.UrlDecode("a+b%26c"), Common.UrlEncode(null) }));
-            Assert.Equal("abc", Common.SubString("abcdef", 3));
-            Assert.Equal("ab", Common.SubString("ab", 3));
-            string first = Common.ToNum("D", "7", "");
-            Assert.Matches("^D7\\d{14}0001$", first);
-            Assert.EndsWith("0002", Common.ToNum("D", "7", first));
-            Assert.Equal(",1,2,", Common.AddDou(",1,2"));
-            Assert.True(Common.SqlFilter("1 or 1=1"));
-            Assert.False(Common.SqlFilter("order"));
-            Assert.Equal("/img/a.b_200.jpg", Common.GetImg("/img/a.b.jpg", 200));
-            Assert.Equal("a<br>b<br>c&nbsp;d", Common.TranRN("a\r\nb\nc d"));
-            Assert.Equal("北京x", Common.UnicodeToGB("\\u5317\\u4eacx"));
+            string[] got = Web.Run("", () => new[] {
+                Common.FilterHTML("<p class=\"x\">标题</p>&nbsp;<br/>a"), Common.UrlEncode("a b&c'"), Common.UrlDecode("a+b%26c"),
+                Common.UrlEncode(null), Common.SubString("abcdef", 3), Common.SubString("ab", 3), Common.ToNum("D", "7", ""),
+                Common.ToNum("D", "7", "D7202601020304050009"), Common.AddDou(",1,2"), Common.SqlFilter("1 or 1=1").ToString(),
+                Common.SqlFilter("order").ToString(), Common.GetImg("/img/a.b.jpg", 200), Common.TranRN("a\r\nb\nc d"),
+                Common.UnicodeToGB("\\u5317\\u4eacx") });
+            Assert.Matches("^D7\\d{14}0001$", got[6]);
+            Assert.EndsWith("0010", got[7]);
+            got[6] = got[7] = null;
+            Assert.Equal(new[] { "标题a", "a+b%26c", "a b&c", "", "abc", "ab", null, null, ",1,2,", "True", "False",
+                "/img/a.b_200.jpg", "a<br>b<br>c&nbsp;d", "北京x" }, got);
         }
 
         [Fact]
         public void DateHelpers()
         {
             string[] days = { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
-            Assert.Equal(days[(int)DateTime.Now.DayOfWeek], Common.GetWeek());
-            Assert.Equal("今天 ", Common.getMonthDay(DateTime.Now));
-            Assert.Equal("3月5日 ", Common.getMonthDay(new DateTime(2001, 3, 5)));
-            Assert.Equal("3月5日 9:07", Common.getMonthDayHourMinute(new DateTime(2001, 3, 5, 9, 7, 0)));
-            Assert.StartsWith("今天 ", Common.getMonthDayHourMinute(DateTime.Now));
-            DateTime a = new DateTime(2020, 1, 1), b = new DateTime(2020, 1, 3, 6, 0, 0);
-            Assert.Equal(new[] { 2, 54, 3240, 0 }, new[] { Common.DateDiff(a, b, "D"), Common.DateDiff(b, a, "H"),
-                Common.DateDiff(a, b, "M"), Common.DateDiff(a, b, "Y") });
+            object[] got = Web.Run("", () => new object[] {
+                Common.GetWeek(), Common.getMonthDay(DateTime.Now), Common.getMonthDay(new DateTime(2001, 3, 5)),
+                Common.getMonthDayHourMinute(new DateTime(2001, 3, 5, 9, 7, 0)), Common.getMonthDayHourMinute(DateTime.Now).Substring(0, 3),
+                Common.DateDiff(new DateTime(2020, 1, 1), new DateTime(2020, 1, 3, 6, 0, 0), "D"),
+                Common.DateDiff(new DateTime(2020, 1, 3, 6, 0, 0), new DateTime(2020, 1, 1), "H"),
+                Common.DateDiff(new DateTime(2020, 1, 1), new DateTime(2020, 1, 3, 6, 0, 0), "M"),
+                Common.DateDiff(new DateTime(2020, 1, 1), new DateTime(2020, 1, 3, 6, 0, 0), "Y") });
+            Assert.Equal(new object[] { days[(int)DateTime.Now.DayOfWeek], "今天 ", "3月5日 ", "3月5日 9:07", "今天 ", 2, 54, 3240, 0 }, got);
         }
 
         [Fact]
         public void DistanceDecryptAndLog()
         {
-            double distance = Common.CalcDistance(116.40, 39.90, 121.47, 31.23);
+            double distance = Web.Run("", () => Common.CalcDistance(116.40, 39.90, 121.47, 31.23));
             Assert.InRange(distance, 1060000, 1080000);
 
             using (Aes aes = Aes.Create())
             {
                 byte[] plain = Encoding.UTF8.GetBytes("{\"openId\":\"o1\"}");
                 byte[] data = aes.CreateEncryptor().TransformFinalBlock(plain, 0, plain.Length);
-                Assert.Equal("{\"openId\":\"o1\"}", Common.AESDecrypt(Convert.ToBase64String(data),
-                    Convert.ToBase64String(aes.IV), Convert.ToBase64String(aes.Key)));
+                string query = "data=" + Uri.EscapeDataString(Convert.ToBase64String(data)) + "&iv=" + Uri.EscapeDataString(Convert.ToBase64String(aes.IV))
+                    + "&key=" + Uri.EscapeDataString(Convert.ToBase64String(aes.Key));
+                Assert.Equal("{\"openId\":\"o1\"}", Web.Run(query, () => Common.AESDecrypt(JobRequest.GetRequestString("data", ""),
+                    JobRequest.GetRequestString("iv", ""), JobRequest.GetRequestString("key", ""))));
             }
 
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "log.txt");

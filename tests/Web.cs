@@ -3,6 +3,9 @@ using System.IO;
 using System.Web;
 using System.Web.Hosting;
 
+// The tests share the client's static Tools and Account, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Mivavik.Tests
 {
     /// <summary>
