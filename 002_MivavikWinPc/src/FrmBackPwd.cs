@@ -50,7 +50,6 @@ namespace Mivavik.WinPc
                             Thread.Sleep(1000);
                             _sec--;
                         } while (_sec > 0 && !_isExit);
-                        if (_isExit) return;
                         SetControllerText("重新发送");
                         SetControllerStatus(true);
                     }).Start();
@@ -126,7 +125,7 @@ namespace Mivavik.WinPc
 
         private void SetControllerText(string txt)
         {
-            if (this.InvokeRequired) {
+            if (this.InvokeRequired && !this.IsDisposed) {
                 this.Invoke(new DelSetControllerText(SetControllerText), new object[] { txt });
                 return;
             }
@@ -135,7 +134,7 @@ namespace Mivavik.WinPc
 
         private void SetControllerStatus(bool status)
         {
-            if (this.InvokeRequired) {
+            if (this.InvokeRequired && !this.IsDisposed) {
                 this.Invoke(new DelSetControllerStatus(SetControllerStatus), new object[] { status });
                 return;
             }

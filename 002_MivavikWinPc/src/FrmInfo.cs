@@ -140,7 +140,7 @@ namespace Mivavik.WinPc {
         /// </summary>
         /// <param name="txt"></param>
         private void SetControllerText(string txt) {
-            if (this.InvokeRequired) {
+            if (this.InvokeRequired && !this.IsDisposed) {
                 DelSetControllerText d = new DelSetControllerText(SetControllerText); //初始化委托
                 this.Invoke(d, new object[] { txt });
                 return;
@@ -152,7 +152,7 @@ namespace Mivavik.WinPc {
         /// </summary>
         /// <param name="status"></param>
         private void SetControllerStatus(bool status) {
-            if (this.InvokeRequired) {
+            if (this.InvokeRequired && !this.IsDisposed) {
                 DelSetControllerStatus d = new DelSetControllerStatus(SetControllerStatus); //初始化委托
                 this.Invoke(d, new object[] { status });
                 return;

@@ -198,6 +198,9 @@ namespace Mivavik.WinPc
             }
             File.WriteAllText(Application.StartupPath + @"\" + "remember.dat", txt);
 
+            // Registering logs in too, and its button carries no DialogResult: FrmMain shows only
+            // after an OK.
+            this.DialogResult = DialogResult.OK;
             this.Dispose();
         }
 
@@ -381,7 +384,7 @@ namespace Mivavik.WinPc
 
         private void SetControllerText(string txt)
         {
-            if (this.InvokeRequired)
+            if (this.InvokeRequired && !this.IsDisposed)
             {
                 DelSetControllerText del = new DelSetControllerText(SetControllerText);
                 this.Invoke(del, new object[] { txt });
@@ -393,7 +396,7 @@ namespace Mivavik.WinPc
         }
         private void SetControllerStatus(bool status)
         {
-            if (this.InvokeRequired)
+            if (this.InvokeRequired && !this.IsDisposed)
             {
                 DelSetControllerStatus del = new DelSetControllerStatus(SetControllerStatus);
                 this.Invoke(del, new object[] { status });

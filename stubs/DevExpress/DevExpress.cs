@@ -648,9 +648,7 @@ namespace DevExpress.XtraBars.Navigation
         private const int HeaderHeight = 44;
         private NavigationPageBase selected;
 
-        public TabPane() { Pages = new PageCollection(this); }
-
-        public PageCollection Pages { get; }
+        public List<NavigationPageBase> Pages { get; } = new List<NavigationPageBase>();
         public Size RegularSize { get; set; }
 
         public NavigationPageBase SelectedPage
@@ -659,26 +657,19 @@ namespace DevExpress.XtraBars.Navigation
             set { selected = value; PerformLayout(); }
         }
 
-        public class PageCollection : List<NavigationPageBase>
+        /// <summary>One button a page on the strip, made once the pages have their texts.</summary>
+        public void EndInit()
         {
-            private readonly TabPane owner;
-
-            public PageCollection(TabPane owner) { this.owner = owner; }
-
-            public new void AddRange(IEnumerable<NavigationPageBase> pages)
+            for (int i = 0; i < Pages.Count; i++)
             {
-                foreach (NavigationPageBase page in pages)
+                NavigationPageBase page = Pages[i];
+                Button button = new Button
                 {
-                    Add(page);
-                    Button button = new Button
-                    {
-                        Text = page.PageText, Image = page.Image, ImageAlign = ContentAlignment.MiddleLeft,
-                        TextAlign = ContentAlignment.MiddleRight, Location = new Point(4 + (Count - 1) * 96, 4), Size = new Size(92, 36)
-                    };
-                    button.Click += (s, e) => owner.SelectedPage = page;
-                    owner.Controls.Add(button);
-                    button.SendToBack();
-                }
+                    Text = page.PageText, Image = page.Image, ImageAlign = ContentAlignment.MiddleLeft,
+                    TextAlign = ContentAlignment.MiddleRight, Location = new Point(4 + i * 96, 4), Size = new Size(92, 36)
+                };
+                button.Click += (s, e) => SelectedPage = page;
+                Controls.Add(button);
             }
         }
 
@@ -693,6 +684,5 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         public void BeginInit() { }
-        public void EndInit() { }
     }
 }
