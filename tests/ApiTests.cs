@@ -103,5 +103,37 @@ namespace Mivavik.Tests
             dynamic noToken = Send(Tools.Act.Set_IsPush, "ispush", "1");
             Assert.Equal("请先登录", (string)noToken.msg);
         }
+
+        [Fact]
+        public void UpdatePwd_NeedsTheOldPassword()
+        {
+            string mobile = NewMobile();
+            Register(mobile, "old");
+            Assert.Equal("原密码不正确", (string)Send(Tools.Act.Update_Pwd, "oldpwd", "wrong", "newpwd", "new").msg);
+            Assert.True((bool)Send(Tools.Act.Update_Pwd, "oldpwd", "old", "newpwd", "new").state);
+            Assert.True((bool)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "new").state);
+        }
+
+        [Fact]
+        public void BackPwd_NeedsTheCodeSentToThatMobile()
+        {
+            string mobile = NewMobile();
+            Register(mobile, "old");
+            Tools.token = "";
+            string code = Send(Tools.Act.Send_SmsCode, "mobile", mobile).data;
+            Assert.Equal("验证码不正确", (string)Send(Tools.Act.Back_Pwd, "mobile", mobile, "smscode", code + "1", "userpwd", "new").msg);
+            Assert.True((bool)Send(Tools.Act.Back_Pwd, "mobile", mobile, "smscode", code, "userpwd", "new").state);
+            Assert.False((bool)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "old").state);
+            Assert.True((bool)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "new").state);
+        }
+
+        [Fact]
+        public void UpdateMyKeyword_IsKeptWithTheAccount()
+        {
+            string mobile = NewMobile();
+            Register(mobile, "p");
+            Assert.True((bool)Send(Tools.Act.Update_MyKeyword, "mykeyword", "物业,降雨").state);
+            Assert.Equal("物业,降雨", (string)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "p").data.MyKeyword);
+        }
     }
 }
