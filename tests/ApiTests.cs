@@ -135,5 +135,31 @@ namespace Mivavik.Tests
             Assert.True((bool)Send(Tools.Act.Update_MyKeyword, "mykeyword", "物业,降雨").state);
             Assert.Equal("物业,降雨", (string)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "p").data.MyKeyword);
         }
+
+        [Fact]
+        public void GetData_ListsWithoutTokenOnlyForTheOpenActs()
+        {
+            Tools.token = "";
+            dynamic hot = JsonConvert.DeserializeObject(new ScriptCallbackManager().GetData("Find_HotNews"));
+            Assert.True((bool)hot.state);
+            Assert.Equal(3, (int)hot.count);
+            Assert.False(string.IsNullOrEmpty((string)hot.data[0].Url));
+            dynamic monitor = JsonConvert.DeserializeObject(new ScriptCallbackManager().GetData("Find_Monitor"));
+            Assert.Equal("请先登录", (string)monitor.msg);
+        }
+
+        [Fact]
+        public void GetData_MonitorCountsAllAndMyOwnWords_PushOnlyWhileAllowed()
+        {
+            Register(NewMobile(), "p");
+            Send(Tools.Act.Update_MyKeyword, "mykeyword", "物业,降雨");
+            ScriptCallbackManager pages = new ScriptCallbackManager();
+            dynamic monitor = JsonConvert.DeserializeObject(pages.GetData("Find_Monitor"));
+            Assert.Equal(4, (int)monitor.count);
+            Assert.Equal(2, (int)monitor.sensitivecount);
+            Assert.Equal(2, (int)JsonConvert.DeserializeObject<dynamic>(pages.GetData("Find_PushMsg")).count);
+            Send(Tools.Act.Set_IsPush, "ispush", "0");
+            Assert.Equal(0, (int)JsonConvert.DeserializeObject<dynamic>(pages.GetData("Find_PushMsg")).count);
+        }
     }
 }

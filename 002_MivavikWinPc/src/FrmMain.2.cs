@@ -20,6 +20,7 @@ namespace Mivavik.WinPc
         private SimpleButton btn_refresh;
         private BarButtonItem btn_send;
         private BarButtonItem btn_setting;
+        private BarButtonItem btn_skin;
         private BarButtonItem btn_syskey;
         private BarButtonItem btn_updatepwd;
         private BarButtonItem barButtonItem1;
@@ -70,6 +71,7 @@ namespace Mivavik.WinPc
             this.btn_allowsend = new DevExpress.XtraBars.BarToggleSwitchItem();
             this.btn_updatepwd = new DevExpress.XtraBars.BarButtonItem();
             this.btn_setting = new DevExpress.XtraBars.BarButtonItem();
+            this.btn_skin = new DevExpress.XtraBars.BarButtonItem();
             this.btn_exit = new DevExpress.XtraBars.BarButtonItem();
             this.btn_send = new DevExpress.XtraBars.BarButtonItem();
             this.tabPane1 = new DevExpress.XtraBars.Navigation.TabPane();
@@ -105,9 +107,10 @@ namespace Mivavik.WinPc
             this.btn_setting,
             this.btn_exit,
             this.btn_updatepwd,
-            this.btn_allowsend});
+            this.btn_allowsend,
+            this.btn_skin});
             this.ribbonControl1.Location = new System.Drawing.Point(0, 0);
-            this.ribbonControl1.MaxItemId = 11;
+            this.ribbonControl1.MaxItemId = 12;
             this.ribbonControl1.Name = "ribbonControl1";
             this.ribbonControl1.PageHeaderItemLinks.Add(this.barButtonItem2);
             this.ribbonControl1.ShowToolbarCustomizeItem = false;
@@ -142,6 +145,7 @@ namespace Mivavik.WinPc
             this.popupMenu1.ItemLinks.Add(this.btn_allowsend, true);
             this.popupMenu1.ItemLinks.Add(this.btn_updatepwd);
             this.popupMenu1.ItemLinks.Add(this.btn_setting);
+            this.popupMenu1.ItemLinks.Add(this.btn_skin);
             this.popupMenu1.ItemLinks.Add(this.btn_exit, true);
             this.popupMenu1.Name = "popupMenu1";
             this.popupMenu1.Ribbon = this.ribbonControl1;
@@ -199,6 +203,15 @@ namespace Mivavik.WinPc
             this.btn_setting.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("btn_setting.ImageOptions.LargeImage")));
             this.btn_setting.Name = "btn_setting";
             this.btn_setting.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Item_Click);
+            // 
+            // btn_skin
+            // 
+            this.btn_skin.Caption = "换肤";
+            this.btn_skin.Id = 11;
+            this.btn_skin.ImageOptions.Image = ((System.Drawing.Image)(resources.GetObject("btn_skin.ImageOptions.Image")));
+            this.btn_skin.ImageOptions.LargeImage = ((System.Drawing.Image)(resources.GetObject("btn_skin.ImageOptions.LargeImage")));
+            this.btn_skin.Name = "btn_skin";
+            this.btn_skin.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Item_Click);
             // 
             // btn_exit
             // 

@@ -239,6 +239,13 @@ namespace Mivavik.WinPc
                         frm.ShowDialog();
                     }
                     break;
+                case "btn_skin":
+                    //换肤
+                    using (var frm = new FrmSkin())
+                    {
+                        frm.ShowDialog();
+                    }
+                    break;
                 case "btn_exit":
                     //退出当前账户
                     Account.IsLogin = false;

@@ -25,7 +25,11 @@ namespace Mivavik.WinPc
             Set_IsPush,
             Update_MyKeyword,
             Update_Pwd,
-            Back_Pwd
+            Back_Pwd,
+            Find_HotNews,
+            Find_FastNews,
+            Find_Monitor,
+            Find_PushMsg
         }
 
         public static string act = "";

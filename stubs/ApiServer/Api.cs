@@ -49,6 +49,13 @@ namespace ApiServer
                         if (user.UserPwd != Md5(JobRequest.GetRequestString("oldpwd"))) return Common.GetFaild("原密码不正确");
                         user.UserPwd = Md5(JobRequest.GetRequestString("newpwd"));
                         return Common.GetSuccess("密码修改成功", null);
+                    case "Find_HotNews": return List(Data("news.json").Where(n => (string)n["Type"] == "hot"));
+                    case "Find_FastNews": return List(Data("news.json").Where(n => (string)n["Type"] == "fast"));
+                    case "Find_Monitor":
+                        string[] mine = Words(user.MyKeyword), all = Words(user.SysKeyword).Concat(mine).ToArray();
+                        var found = Data("news.json").Where(n => Holds(n, all)).ToList();
+                        return Common.GetSuccess("获取成功", found, found.Count, found.Count(n => Holds(n, mine)));
+                    case "Find_PushMsg": return List(Data("news.json").Where(n => user.IsPush == 1 && Holds(n, Words(user.MyKeyword))));
                     default: return Common.GetFaild("未知的请求");
                 }
             }
@@ -137,6 +144,23 @@ namespace ApiServer
             user.City = JobRequest.GetRequestString("city");
             user.ComName = JobRequest.GetRequestString("comname");
             return Common.GetSuccess("保存成功", user);
+        }
+
+        private static string List(IEnumerable<Dictionary<string, object>> items)
+        {
+            var list = items.ToList();
+            return Common.GetSuccess("获取成功", list, list.Count);
+        }
+
+        private static string[] Words(string text)
+        {
+            return (text ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        /// <summary>true when the news item's title holds one of the words.</summary>
+        private static bool Holds(Dictionary<string, object> item, string[] words)
+        {
+            return words.Any(w => ((string)item["Title"]).Contains(w));
         }
 
         /// <summary>The rows of a JSON data file in the site's folder.</summary>
