@@ -1,3 +1,4 @@
+// Part of the API server stand-in (see Program.cs): the acts, and the accounts kept in memory.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,3 +1,4 @@
+// Part of the API server stand-in (see Program.cs): the ASP.NET side of each request.
 using System;
 using System.IO;
 using System.Web;
