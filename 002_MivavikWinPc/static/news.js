@@ -1,7 +1,7 @@
 // Shows the list that googleBrower (the client's ScriptCallbackManager) returns for an act.
 function esc(text) {
     var div = document.createElement('div');
-    div.innerText = text == null ? '' : String(text);
+    div.textContent = text == null ? '' : String(text);
     return div.innerHTML;
 }
 
@@ -13,12 +13,12 @@ function showList(act) {
     } catch (e) {
     }
     if (!reply || !reply.state) {
-        box.innerHTML = '<p class="empty">' + esc(reply && reply.msg ? reply.msg : '获取数据失败') + '</p>';
+        box.innerHTML = '<li class="empty">' + esc(reply && reply.msg ? reply.msg : '获取数据失败') + '</li>';
         return;
     }
     var count = document.getElementById('count');
     if (count) {
-        count.innerText = '共 ' + reply.count + ' 条，含我的敏感词 ' + reply.sensitivecount + ' 条';
+        count.textContent = '共 ' + reply.count + ' 条，含我的敏感词 ' + reply.sensitivecount + ' 条';
     }
     if (!reply.data || reply.data.length == 0) {
         box.innerHTML = '<p class="empty">暂无数据</p>';
