@@ -21,7 +21,7 @@ function showList(act) {
         count.textContent = '共 ' + reply.count + ' 条，含我的敏感词 ' + reply.sensitivecount + ' 条';
     }
     if (!reply.data || reply.data.length == 0) {
-        box.innerHTML = '<p class="empty">暂无数据</p>';
+        box.innerHTML = '<li class="empty">暂无数据</li>';
         return;
     }
     var html = '';
