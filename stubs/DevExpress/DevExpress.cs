@@ -524,7 +524,7 @@ namespace DevExpress.XtraBars
         public RibbonControl Ribbon { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
 
-        public ContextMenuStrip Build()
+        private ContextMenuStrip Build()
         {
             ContextMenuStrip menu = new ContextMenuStrip();
             foreach (BarItemLink link in ItemLinks)
