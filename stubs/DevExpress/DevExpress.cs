@@ -205,6 +205,21 @@ namespace DevExpress.XtraEditors
             get { return toolTip; }
             set { toolTip = value; Tips.Set(this, value); }
         }
+
+        /// <summary>
+        /// As on Windows: the Click handlers run first, then the button's DialogResult goes to its
+        /// form if that form is still open. Mono's Button closes a modal form before the handlers.
+        /// </summary>
+        protected override void OnClick(EventArgs e)
+        {
+            DialogResult result = DialogResult;
+            DialogResult = DialogResult.None;
+            base.OnClick(e);
+            DialogResult = result;
+            Form form = FindForm();
+            if (result != DialogResult.None && form != null && !form.IsDisposed)
+                form.DialogResult = result;
+        }
     }
 
     public class LabelControl : Label
