@@ -65,6 +65,13 @@ namespace Mivavik.Tests
         }
 
         [Fact]
+        public void IpToAddress_GivesTheRegionAndCityOfTheRangeThatHoldsTheIp()
+        {
+            Assert.Equal(new[] { "广东省深圳市", "" }, Web.Run("", () => new[] {
+                Common.IpToAddress("58.60.12.34"), Common.IpToAddress("8.8.8.8") }));
+        }
+
+        [Fact]
         public void GetConfig_ReadsAppSettings()
         {
             Assert.Equal("127.0.0.1:6379", Web.Run("", () => Common.GetConfig("RedisConnection")));

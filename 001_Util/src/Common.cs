@@ -668,7 +668,8 @@ namespace Util
             try
             {
                 WeiXin http = new WeiXin();
-                string data = http.HttpGet("http://ip.taobao.com/service/getIpInfo.php?ip=" + ip, "");
+                string url = GetConfig("IpInfoUrl");
+                string data = http.HttpGet((url == "" ? "http://ip.taobao.com/service/getIpInfo.php" : url) + "?ip=" + ip, "");
                 string address = UnicodeToGB(data);
                 dynamic info = http.ConvertJson(address);
                 return (string)(info.data.region + info.data.city);

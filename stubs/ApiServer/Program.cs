@@ -1,7 +1,8 @@
 // Stand-in for the API server that the client calls, which can't be had here; it stands in for
 // the SMS gateway too, printing each code it "sends". A console program: an HttpListener on the
 // address in App.config, each request run through Util inside a real ASP.NET request (Host), the
-// accounts, codes and tokens kept in memory while it runs.
+// accounts, codes and tokens kept in memory while it runs. It also stands in for the IP lookup
+// service (IpInfo).
 using System;
 using System.Configuration;
 using System.IO;
@@ -37,7 +38,9 @@ namespace ApiServer
                     string form = reader.ReadToEnd();
                     query = query.Length == 0 ? form : query + "&" + form;
                 }
-                byte[] reply = Encoding.UTF8.GetBytes(host.Process(query));
+                // The IP lookup service's stand-in (IpInfo) has a path of its own; every other request is an act.
+                string answer = context.Request.Url.AbsolutePath == "/ipinfo" ? IpInfo.Lookup(context.Request.QueryString["ip"]) : host.Process(query);
+                byte[] reply = Encoding.UTF8.GetBytes(answer);
                 context.Response.ContentType = "application/json; charset=utf-8";
                 context.Response.ContentLength64 = reply.Length;
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
