@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Mivavik.WinPc;
 using Newtonsoft.Json;
 using Xunit;
@@ -32,11 +34,22 @@ namespace Mivavik.Tests
             return JsonConvert.DeserializeObject(result);
         }
 
+        /// <summary>
+        /// Asks for a code to the mobile and gives the code as the phone gets it: the stand-in's SMS
+        /// outbox, never the reply, which names the mobile only.
+        /// </summary>
+        internal static string SendCode(Tools.Act act, string mobile)
+        {
+            Assert.Equal(mobile, (string)Send(act, "mobile", mobile).data);
+            string outbox = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/ApiServer/bin/Release/net48/site/sms.txt");
+            return File.ReadAllLines(outbox).Last(l => l.StartsWith(mobile + " ")).Substring(mobile.Length + 1);
+        }
+
         /// <summary>A new account, registered with the code the server sent, and logged in.</summary>
         internal static dynamic Register(string mobile, string password)
         {
             Tools.token = "";
-            string code = Send(Tools.Act.Send_SmsCode, "mobile", mobile).data;
+            string code = SendCode(Tools.Act.Send_SmsCode, mobile);
             dynamic account = Send(Tools.Act.Regist, "mobile", mobile, "userpwd", password, "realname", "测试单位", "enable", "1", "smscode", code).data;
             Tools.token = account.Token;
             return account;
@@ -70,7 +83,7 @@ namespace Mivavik.Tests
             Assert.Equal("深圳市", (string)cities[1].Name);
 
             string newMobile = NewMobile();
-            string code = Send(Tools.Act.Send_UpdateMobileSmsCode, "mobile", newMobile).data;
+            string code = SendCode(Tools.Act.Send_UpdateMobileSmsCode, newMobile);
             dynamic saved = Send(Tools.Act.Update_User, "realname", "张三", "mobile", newMobile, "smscode", code,
                 "province", "广东省", "city", "深圳市", "comname", "新单位");
             Assert.True((bool)saved.state);
@@ -92,7 +105,7 @@ namespace Mivavik.Tests
 
             Register(mobile, "p");
             Tools.token = "";
-            string code = Send(Tools.Act.Send_SmsCode, "mobile", mobile).data;
+            string code = SendCode(Tools.Act.Send_SmsCode, mobile);
             dynamic taken = Send(Tools.Act.Regist, "mobile", mobile, "userpwd", "p", "realname", "r", "enable", "1", "smscode", code);
             Assert.Equal("该手机号码已注册", (string)taken.msg);
 
@@ -120,7 +133,7 @@ namespace Mivavik.Tests
             string mobile = NewMobile();
             Register(mobile, "old");
             Tools.token = "";
-            string code = Send(Tools.Act.Send_SmsCode, "mobile", mobile).data;
+            string code = SendCode(Tools.Act.Send_SmsCode, mobile);
             Assert.Equal("验证码不正确", (string)Send(Tools.Act.Back_Pwd, "mobile", mobile, "smscode", code + "1", "userpwd", "new").msg);
             Assert.True((bool)Send(Tools.Act.Back_Pwd, "mobile", mobile, "smscode", code, "userpwd", "new").state);
             Assert.False((bool)Send(Tools.Act.Login, "mobile", mobile, "userpwd", "old").state);

@@ -43,16 +43,16 @@ namespace Mivavik.Tests
         [Fact]
         public void RequestValues_ParseOrGiveTheirDefaults()
         {
-            const string query = "n=12&bad=abc&s=%E5%8C%97%E4%BA%AC&b=true&d=1.5&t=2026-01-02";
+            const string query = "n=12&bad=abc&s=%E5%8C%97%E4%BA%AC&b=true&d=1.5&t=2026-01-02&p=a%2Bb%2525";
             object[] got = Web.Run(query, () => new object[] {
                 JobRequest.GetQueryInt("n"), JobRequest.GetQueryInt("bad", 7), JobRequest.GetQueryString("s"),
                 JobRequest.GetQueryString("none", "def"), JobRequest.GetRequestString("s"), JobRequest.GetRequestString("none"),
                 JobRequest.GetRequestString("none", "def"), JobRequest.GetRequestInt("bad"), JobRequest.GetRequestBool("b"),
                 JobRequest.GetRequestBool("n", true), JobRequest.GetRequestDouble("d"), JobRequest.GetRequestDecimal("bad", 2m),
                 JobRequest.GetRequestFloat("bad"), JobRequest.GetRequestDateTime("t", DateTime.MinValue),
-                JobRequest.GetRequestDateTime("bad", DateTime.MinValue) });
+                JobRequest.GetRequestDateTime("bad", DateTime.MinValue), JobRequest.GetQueryString("p"), JobRequest.GetRequestString("p") });
             Assert.Equal(new object[] { 12, 7, "北京", "def", "北京", "", "def", 0, true, true, 1.5, 2m, 0f,
-                new DateTime(2026, 1, 2), DateTime.MinValue }, got);
+                new DateTime(2026, 1, 2), DateTime.MinValue, "a+b%25", "a+b%25" }, got);
         }
 
         [Fact]
@@ -60,6 +60,8 @@ namespace Mivavik.Tests
         {
             object[] got = Web.Run("", () => new object[] { Common.IPAddress, Common.GetWebClientIP() });
             Assert.Equal(new object[] { "127.0.0.1", "127.0.0.1" }, got);
+            Assert.Equal("58.60.12.34", Web.Run("", () => Common.IPAddress, "10.0.0.2, 58.60.12.34"));
+            Assert.Equal("127.0.0.1", Web.Run("", () => Common.IPAddress, "10.0.0.2, 192.168.1.20"));
             Assert.Equal(new[] { true, false, false }, Web.Run("", () => new[] {
                 Common.IsIPAddress("192.168.1.20"), Common.IsIPAddress("192.168.1"), Common.IsIPAddress("a.b.c.d.e.f") }));
         }
@@ -76,6 +78,8 @@ namespace Mivavik.Tests
         {
             Assert.Equal("127.0.0.1:6379", Web.Run("", () => Common.GetConfig("RedisConnection")));
             Assert.Equal("", Web.Run("", () => Common.GetConfig("NoSuchKey")));
+            // Outside a request too.
+            Assert.Equal("127.0.0.1:6379", Common.GetConfig("RedisConnection"));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace Mivavik.Tests
     {
         private static Web host;
 
-        public static T Run<T>(string query, Func<T> job)
+        public static T Run<T>(string query, Func<T> job, string forwardedFor = null)
         {
             if (host == null)
             {
@@ -27,16 +27,29 @@ namespace Mivavik.Tests
                 File.Copy(Path.Combine(dir, "Mivavik.Tests.dll.config"), Path.Combine(dir, "web.config"), true);
                 host = (Web)ApplicationHost.CreateApplicationHost(typeof(Web), "/", dir);
             }
-            return (T)host.Invoke(query, job);
+            return (T)host.Invoke(query, job, forwardedFor);
         }
 
-        public object Invoke(string query, Delegate job)
+        public object Invoke(string query, Delegate job, string forwardedFor)
         {
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("api.ashx", query, new StringWriter()));
+            HttpContext.Current = new HttpContext(new Forwarded("api.ashx", query, new StringWriter()) { For = forwardedFor });
             try { return job.DynamicInvoke(); }
             finally { HttpContext.Current = null; }
         }
 
         public override object InitializeLifetimeService() { return null; }
+
+        /// <summary>A request that came through proxies: For is its X-Forwarded-For header.</summary>
+        private class Forwarded : SimpleWorkerRequest
+        {
+            public string For;
+
+            public Forwarded(string page, string query, TextWriter output) : base(page, query, output) { }
+
+            public override string[][] GetUnknownRequestHeaders()
+            {
+                return For == null ? null : new[] { new[] { "X-Forwarded-For", For } };
+            }
+        }
     }
 }

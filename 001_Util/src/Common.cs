@@ -15,8 +15,8 @@ namespace Util
 {
     public class Common
     {
-        public static string[] path = System.Web.HttpContext.Current.Request.Url.AbsoluteUri.Split('/');
-        public static string domain = path[0] + "//" + path[1] + path[2];
+        public static string[] path { get { return System.Web.HttpContext.Current.Request.Url.AbsoluteUri.Split('/'); } }
+        public static string domain { get { return path[0] + "//" + path[1] + path[2]; } }
 
         public static int PageSize = 20;
 
@@ -49,6 +49,7 @@ namespace Util
                                     return temparyip[i];
                                 }
                             }
+                            ip = null;//代理中没有公网IP
                         }
                         else if (IsIPAddress(ip)) //代理即是IP格式
                             return ip;
@@ -195,7 +196,7 @@ namespace Util
             }
             catch (Exception ex)
             {
-                return;
+                throw;
             }
 
 
@@ -695,7 +696,7 @@ namespace Util
             double radLng1 = fromY / 180 * Math.PI;
             double radLat2 = toX / 180 * Math.PI;
             double radLng2 = toY / 180 * Math.PI;
-            double dis = Math.Acos(Math.Sin(radLng1) * Math.Sin(radLng2) + Math.Cos(radLng1) * Math.Cos(radLng2) * Math.Cos(radLat2 - radLat1)) * RAD * 1000;
+            double dis = Math.Acos(Math.Min(1, Math.Sin(radLng1) * Math.Sin(radLng2) + Math.Cos(radLng1) * Math.Cos(radLng2) * Math.Cos(radLat2 - radLat1))) * RAD * 1000;
             return dis;
         }
 
@@ -728,14 +729,8 @@ namespace Util
                 try
                 {
                     RedisHelper myRD = new RedisHelper(1);
-                    int num = 0;
-                    //不存在，解决事务问题
-                    string redisvalue = myRD.StringGet(token);
-                    if (!string.IsNullOrEmpty(redisvalue))
-                    {
-                        num = DataConvert.ToInt(redisvalue);
-                    }
-                    myRD.StringSet(token, ++num, TimeSpan.FromSeconds(1));
+                    //原子自增，并发请求不丢计数
+                    long num = myRD.StringIncrement(token, TimeSpan.FromSeconds(1));
                     if (num > 10)
                     {
                         return true;

@@ -47,8 +47,8 @@ namespace Util
         public static string GetQueryString(string key, string defaultVal)
         {
 
+            // QueryString holds the values already URL-decoded.
             string input = Request.QueryString[key];
-            input = HttpContext.Current.Server.UrlDecode(input);
 
             // Only null or empty values take the default; whitespace is returned as is.
             if (string.IsNullOrEmpty(input))
@@ -70,7 +70,7 @@ namespace Util
             // order.
             if (!string.IsNullOrEmpty(Request[key]))
             {
-                return HttpContext.Current.Server.UrlDecode(Request[key]);
+                return Request[key];
             }
             else
             {
@@ -80,8 +80,7 @@ namespace Util
         }
 
         /// <summary>
-        /// This overload returns the value as received, without the UrlDecode of the overload
-        /// above.
+        /// As the overload above, URL-decoded once by ASP.NET, with defaultVal for an empty value.
         /// </summary>
         public static string GetRequestString(string key, string defaultVal)
         {

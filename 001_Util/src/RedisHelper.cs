@@ -19,14 +19,12 @@ namespace Util
             db = connection.Value.GetDatabase(dbNum);
         }
 
-        public string StringGet(string key)
+        /// <summary>Adds one to the key's number in one step and gives the key the expiry.</summary>
+        public long StringIncrement(string key, TimeSpan? expiry = null)
         {
-            return db.StringGet(key);
-        }
-
-        public bool StringSet(string key, RedisValue value, TimeSpan? expiry = null)
-        {
-            return db.StringSet(key, value, expiry);
+            long value = db.StringIncrement(key);
+            db.KeyExpire(key, expiry);
+            return value;
         }
     }
 }

@@ -9,7 +9,6 @@ namespace Mivavik.WinPc
 {
     public partial class FrmBackPwd : FrmBase
     {
-        private string verCode = "";
         bool _isExit = false;
         private delegate void DelSetControllerText(string txt);
         private delegate void DelSetControllerStatus(bool status);
@@ -31,7 +30,7 @@ namespace Mivavik.WinPc
                 XtraMessageBox.Show("您填写的手机号码长度不正确！", "系统提示");
                 return;
             }
-            if (!(Regex.IsMatch(mobile, @"^1[3578][01379]\d{8}$") || Regex.IsMatch(mobile, @"^1[34578][01256]\d{8}")
+            if (!(Regex.IsMatch(mobile, @"^1[3578][01379]\d{8}$") || Regex.IsMatch(mobile, @"^1[34578][01256]\d{8}$")
                 || Regex.IsMatch(mobile, @"^(1[012345678]\d{8}|1[345678][012356789]\d{8})$"))) {
                 XtraMessageBox.Show("您填写的手机号码格式不正确！", "系统提示");
                 return;
@@ -39,9 +38,8 @@ namespace Mivavik.WinPc
             var v = Send(Tools.Act.Send_SmsCode, "mobile", mobile);
             if (v == null)
                 return;
-            this.verCode = v.data;
             if (Convert.ToBoolean(v.state)) {
-                if (!string.IsNullOrEmpty(verCode)) {
+                if (v.data != null) {
                     int _sec = 60;
                     new Thread(() => {
                         do {
@@ -52,7 +50,7 @@ namespace Mivavik.WinPc
                         } while (_sec > 0 && !_isExit);
                         SetControllerText("重新发送");
                         SetControllerStatus(true);
-                    }).Start();
+                    }) { IsBackground = true }.Start();
                 } else {
                     XtraMessageBox.Show("验证码发送失败！", "系统提示");
                 }
@@ -74,11 +72,6 @@ namespace Mivavik.WinPc
             }
             if (string.IsNullOrEmpty(code)) {
                 XtraMessageBox.Show("请输入验证码！", "系统提示");
-                this.txt_code.Focus();
-                return;
-            }
-            if (verCode != code) {
-                XtraMessageBox.Show("您输入的验证码不正确！", "系统提示");
                 this.txt_code.Focus();
                 return;
             }

@@ -8,10 +8,10 @@ using Newtonsoft.Json;
 
 namespace Mivavik.WinPc {
     public partial class FrmInfo : FrmBase {
-        private string verCode = "";
         bool _isExit = false;  //验证码是否离开了验证码页面
         public FrmInfo() {
             InitializeComponent();
+            this.FormClosed += (s, e) => _isExit = true;
         }
         private delegate void DelSetControllerText(string txt);
         private delegate void DelSetControllerStatus(bool status);
@@ -20,8 +20,13 @@ namespace Mivavik.WinPc {
             if (!string.IsNullOrEmpty(headurl)) {
                 Uri uri = new Uri(headurl.Contains("http") ? headurl : $"http://www.portal.example{headurl}");
                 System.Net.WebRequest request = System.Net.WebRequest.Create(uri);
-                System.Net.WebResponse response = request.GetResponse();
-                this.pic_head.Image = new System.Drawing.Bitmap(response.GetResponseStream());
+                try {
+                    using (System.Net.WebResponse response = request.GetResponse())
+                    using (System.Drawing.Image image = System.Drawing.Image.FromStream(response.GetResponseStream()))
+                        this.pic_head.Image = new System.Drawing.Bitmap(image);
+                } catch (System.Net.WebException) {
+                    //头像取不到时保留默认头像
+                }
             }
             this.txt_realname.Text = Account.RealName;
             this.txt_company.Text = Account.ComName;
@@ -101,11 +106,6 @@ namespace Mivavik.WinPc {
                 this.txt_code.Focus();
                 return;
             }
-            if (verCode != code) {
-                XtraMessageBox.Show("您输入的验证码不正确！", "系统提示");
-                this.txt_code.Focus();
-                return;
-            }
             Dictionary<string, string> dic = new Dictionary<string, string>();
             Tools.act = Tools.Act.Update_User.ToString();
             dic.Add("act", Tools.act);
@@ -171,7 +171,7 @@ namespace Mivavik.WinPc {
             }
             string pattern = @"^1[3578][01379]\d{8}$";
             Regex reg = new Regex(pattern);
-            string pattern2 = @"^1[34578][01256]\d{8}";
+            string pattern2 = @"^1[34578][01256]\d{8}$";
             Regex reg2 = new Regex(pattern2);
             string pattern3 = @"^(1[012345678]\d{8}|1[345678][012356789]\d{8})$";
             Regex reg3 = new Regex(pattern3);
@@ -192,9 +192,8 @@ namespace Mivavik.WinPc {
             var result = Tools.SendUrl(dic, "POST");
             if (!string.IsNullOrEmpty(result)) {
                 var v = JsonConvert.DeserializeObject<dynamic>(result);
-                this.verCode = v.data;
                 if (Convert.ToBoolean(v.state)) {
-                    if (!string.IsNullOrEmpty(verCode)) {
+                    if (v.data != null) {
                         int _sec = 60;
                         Thread t = new Thread(new ThreadStart(() => {
                             do {
@@ -206,6 +205,7 @@ namespace Mivavik.WinPc {
                             SetControllerText("重新发送");
                             SetControllerStatus(true);
                         }));
+                        t.IsBackground = true;
                         t.Start();
                     } else {
                         XtraMessageBox.Show("验证码发送失败！", "系统提示");

@@ -21,7 +21,6 @@ namespace Mivavik.WinPc
         bool leftFlag;
         Point mouseOff;
         WinPc.ApiClient.ApiSoapClient client = new WinPc.ApiClient.ApiSoapClient();
-        string verCode = "";
         private delegate void DelSetControllerText(string txt);
         private delegate void DelSetControllerStatus(bool status);
         public const int WM_SYSCOMMAND = 0x0112;
@@ -158,6 +157,10 @@ namespace Mivavik.WinPc
                 {
                     SetAccount(jobj.data);
                 }
+                else
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show(Convert.ToString(jobj.msg), "系统提示");
+                }
             }
 
         }
@@ -201,6 +204,7 @@ namespace Mivavik.WinPc
             // Registering logs in too, and its button carries no DialogResult: FrmMain shows only
             // after an OK.
             this.DialogResult = DialogResult.OK;
+            _isExit = true;
             this.Dispose();
         }
 
@@ -225,12 +229,6 @@ namespace Mivavik.WinPc
             if (string.IsNullOrEmpty(vercode))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("请输入验证码！", "系统提示");
-                txt_vercode.Focus();
-                return;
-            }
-            if (verCode != vercode)
-            {
-                DevExpress.XtraEditors.XtraMessageBox.Show("您输入的验证码不正确！", "系统提示");
                 txt_vercode.Focus();
                 return;
             }
@@ -320,7 +318,7 @@ namespace Mivavik.WinPc
             }
             string pattern1 = @"^1[3578][01379]\d{8}$";
             System.Text.RegularExpressions.Regex re11 = new System.Text.RegularExpressions.Regex(pattern1);
-            string pattern2 = @"^1[34578][01256]\d{8}";
+            string pattern2 = @"^1[34578][01256]\d{8}$";
             System.Text.RegularExpressions.Regex re12 = new System.Text.RegularExpressions.Regex(pattern2);
             string pattern3 = @"^(1[012345678]\d{8}|1[345678][012356789]\d{8})$";
             System.Text.RegularExpressions.Regex re13 = new System.Text.RegularExpressions.Regex(pattern3);
@@ -344,11 +342,10 @@ namespace Mivavik.WinPc
             if (!string.IsNullOrEmpty(result))
             {
                 dynamic jobj = JsonConvert.DeserializeObject(result);
-                verCode = jobj.data;
                 if (Convert.ToBoolean(jobj.state))
                 {
                     //判断发送是否成功
-                    if (!string.IsNullOrEmpty(verCode))
+                    if (jobj.data != null)
                     {
                         int _sec = 60;
                         Thread th = new Thread(() =>
@@ -366,6 +363,7 @@ namespace Mivavik.WinPc
                             SetControllerText("重新发送");
                             SetControllerStatus(true);
                         });
+                        th.IsBackground = true;
                         th.Start();
 
                     }

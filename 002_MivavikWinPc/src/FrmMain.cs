@@ -138,12 +138,22 @@ namespace Mivavik.WinPc
                 if (!string.IsNullOrEmpty(imgurl))
                 {
                     // A relative avatar path gets the portal host put in front; any URL that
-                    // contains "http" is used as it is. This request blocks the UI thread, and any
-                    // network error here is thrown out of Load.
+                    // contains "http" is used as it is. This request blocks the UI thread; when it
+                    // fails, the icon stays as it is.
                     var uri = new Uri(imgurl.Contains("http") ? imgurl : "http://www.opinion-portal.example" + imgurl);
                     var req = WebRequest.Create(uri);
-                    var rep = req.GetResponse();
-                    ribbonControl1.ApplicationIcon = new Bitmap(rep.GetResponseStream());
+                    try
+                    {
+                        using (var rep = req.GetResponse())
+                        using (var img = Image.FromStream(rep.GetResponseStream()))
+                        {
+                            ribbonControl1.ApplicationIcon = new Bitmap(img);
+                        }
+                    }
+                    catch (WebException)
+                    {
+                        // ignored
+                    }
                 }
                 // 524288 is the AW_BLEND flag, so the window fades in over 1000 ms.
                 Win32.AnimateWindow(Handle, 1000, 524288);
@@ -151,10 +161,12 @@ namespace Mivavik.WinPc
                 // as enabled.
                 btn_allowsend.Checked = Account.IsPush != 0;
                 btn_allowsend.Caption = btn_allowsend.Checked ? "允许推送消息" : "不允许推送消息";
+                // Logged in again: a later logout is no longer a deliberate one.
+                _isExit = false;
             }
 
             //守护进程
-            if (thread == null || thread.ThreadState!=ThreadState.Running)
+            if (thread == null || !thread.IsAlive)
             {
                 thread = new Thread(() =>
                 {
@@ -312,7 +324,7 @@ namespace Mivavik.WinPc
                         if (Convert.ToBoolean(obj.state))
                         {
                             // Account.IsPush changes only when the server confirms. If the server
-                            // refuses, the toggle is left as the user set it.
+                            // refuses, the toggle goes back to the stored setting below.
                             Account.IsPush = btn_allowsend.Checked ? 1 : 0;
                         }
                         else
@@ -324,6 +336,7 @@ namespace Mivavik.WinPc
                     {
                         XtraMessageBox.Show(@"设置失败！", @"系统提示");
                     }
+                    btn_allowsend.Checked = Account.IsPush != 0;
                     btn_allowsend.Caption = btn_allowsend.Checked ? "允许推送消息" : "不允许推送消息";
                     break;
             }

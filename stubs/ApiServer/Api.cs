@@ -72,7 +72,9 @@ namespace ApiServer
             string code = random.Next(100000, 1000000).ToString();
             codes[mobile] = code;
             Console.WriteLine("SMS to " + mobile + ": " + code);
-            return Common.GetSuccess("发送成功", code);
+            File.AppendAllText(Path.Combine(HttpRuntime.AppDomainAppPath, "sms.txt"), mobile + " " + code + Environment.NewLine);
+            // The code goes to the phone alone; the reply names the mobile it went to.
+            return Common.GetSuccess("发送成功", mobile);
         }
 
         /// <summary>true when the code was sent to that mobile; a code serves once.</summary>

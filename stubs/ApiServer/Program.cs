@@ -1,5 +1,6 @@
 // Stand-in for the API server that the client calls, which can't be had here; it stands in for
-// the SMS gateway too, printing each code it "sends". A console program: an HttpListener on the
+// the SMS gateway too, printing each code it "sends" and adding it to site/sms.txt in its output
+// folder, where the tests read it. A console program: an HttpListener on the
 // address in App.config, each request run through Util inside a real ASP.NET request (Host), the
 // accounts, codes and tokens kept in memory while it runs. It also stands in for the IP lookup
 // service (IpInfo).
