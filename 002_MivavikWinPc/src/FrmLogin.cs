@@ -78,7 +78,7 @@ namespace Mivavik.WinPc
         private void Form_MouseDown(object sender, win.MouseEventArgs e)
         {
             ReleaseCapture();//更改Windows系统
-            SendMessage(base.Handle, WM_SYSCOMMAND, 61458, 0);
+            SendMessage(base.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
         }
 
         private void Form_MouseMove(object sender, MouseEventArgs e)//移动鼠标事件
@@ -317,12 +317,12 @@ namespace Mivavik.WinPc
                 return;
             }
             string pattern1 = @"^1[3578][01379]\d{8}$";
-            System.Text.RegularExpressions.Regex re11 = new System.Text.RegularExpressions.Regex(pattern1);
+            System.Text.RegularExpressions.Regex re1 = new System.Text.RegularExpressions.Regex(pattern1);
             string pattern2 = @"^1[34578][01256]\d{8}$";
-            System.Text.RegularExpressions.Regex re12 = new System.Text.RegularExpressions.Regex(pattern2);
+            System.Text.RegularExpressions.Regex re2 = new System.Text.RegularExpressions.Regex(pattern2);
             string pattern3 = @"^(1[012345678]\d{8}|1[345678][012356789]\d{8})$";
-            System.Text.RegularExpressions.Regex re13 = new System.Text.RegularExpressions.Regex(pattern3);
-            if (!(re11.IsMatch(mobile) || re12.IsMatch(mobile) || re13.IsMatch(mobile)))
+            System.Text.RegularExpressions.Regex re3 = new System.Text.RegularExpressions.Regex(pattern3);
+            if (!(re1.IsMatch(mobile) || re2.IsMatch(mobile) || re3.IsMatch(mobile)))
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("您填写的手机号码格式不正确！", "系统提示");
                 return;
