@@ -12,11 +12,10 @@ using System.Linq;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using win = System.Windows.Forms;
 
 namespace Mivavik.WinPc
 {
-    public partial class FrmLogin : WinPc.FrmBase
+    public partial class FrmLogin : FrmBase
     {
         bool leftFlag;
         Point mouseOff;
@@ -75,7 +74,7 @@ namespace Mivavik.WinPc
                 }
             }
         }
-        private void Form_MouseDown(object sender, win.MouseEventArgs e)
+        private void Form_MouseDown(object sender, MouseEventArgs e)
         {
             ReleaseCapture();//更改Windows系统
             SendMessage(base.Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
