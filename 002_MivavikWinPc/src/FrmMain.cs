@@ -39,8 +39,8 @@ namespace Mivavik.WinPc
         private FrmLogin frmLogin = null;
         private ChromiumWebBrowser browserHot = null;
         private ChromiumWebBrowser browserFast = null;
-        private ChromiumWebBrowser browserNews = null;
-        private ChromiumWebBrowser browserTs = null;
+        private ChromiumWebBrowser browserMonitor = null;
+        private ChromiumWebBrowser browserPush = null;
         private bool _isExit = false;
         private Thread thread = null;
 
@@ -105,26 +105,26 @@ namespace Mivavik.WinPc
                     tabNavigationPage2.Controls.Add(browserFast);
                 }
                 //舆情监控
-                if (browserNews == null || browserNews.IsDisposed)
+                if (browserMonitor == null || browserMonitor.IsDisposed)
                 {
-                    browserNews = new ChromiumWebBrowser(Application.StartupPath + "\\static\\monitor.html")
+                    browserMonitor = new ChromiumWebBrowser(Application.StartupPath + "\\static\\monitor.html")
                     {
                         Dock = DockStyle.Fill
                     };
-                    browserNews.RegisterJsObject("googleBrower", new ScriptCallbackManager(),
+                    browserMonitor.RegisterJsObject("googleBrower", new ScriptCallbackManager(),
                         new BindingOptions {CamelCaseJavascriptNames = false});
-                    tabNavigationPage3.Controls.Add(browserNews);
+                    tabNavigationPage3.Controls.Add(browserMonitor);
                 }
                 //推送消息
-                if (browserTs == null || browserTs.IsDisposed)
+                if (browserPush == null || browserPush.IsDisposed)
                 {
-                    browserTs = new ChromiumWebBrowser(Application.StartupPath + "\\static\\tuisong.html")
+                    browserPush = new ChromiumWebBrowser(Application.StartupPath + "\\static\\tuisong.html")
                     {
                         Dock = DockStyle.Fill
                     };
-                    browserTs.RegisterJsObject("googleBrower", new ScriptCallbackManager(),
+                    browserPush.RegisterJsObject("googleBrower", new ScriptCallbackManager(),
                         new BindingOptions {CamelCaseJavascriptNames = false});
-                    tabNavigationPage4.Controls.Add(browserTs);
+                    tabNavigationPage4.Controls.Add(browserPush);
                 }
                 tsp_show.Enabled = true;
                 tsp_relogin.Enabled = true;
@@ -359,11 +359,11 @@ namespace Mivavik.WinPc
             }
             else if (tabPane1.SelectedPage.Name == "tabNavigationPage3")
             {
-                browserNews.Load(Application.StartupPath + "\\static\\monitor.html");
+                browserMonitor.Load(Application.StartupPath + "\\static\\monitor.html");
             }
             else if (tabPane1.SelectedPage.Name == "tabNavigationPage4")
             {
-                browserTs.Load(Application.StartupPath + "\\static\\tuisong.html");
+                browserPush.Load(Application.StartupPath + "\\static\\tuisong.html");
             }
         }
 
