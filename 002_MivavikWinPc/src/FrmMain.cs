@@ -304,8 +304,8 @@ namespace Mivavik.WinPc
                 case "btn_allowsend":
                     //允许推送
                     var pam = new Dictionary<string, string>();
-                    // Tools.act must be set before GetSign, which may use it, and GetSign
-                    // presumably also sets Tools.timestamp, which is read next.
+                    // Tools.act must be set before GetSign, which signs it, and GetSign also
+                    // sets Tools.timestamp, which is read next.
                     Tools.act = Tools.Act.Set_IsPush.ToString();
                     pam.Add("act", Tools.act);
                     pam.Add("sign", Tools.GetSign());
