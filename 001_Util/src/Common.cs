@@ -183,9 +183,8 @@ namespace Util
         {
             try
             {
-                System.Diagnostics.Process[] aa = System.Diagnostics.Process.GetProcesses();
-                System.Diagnostics.Process[] pp = aa;
-                foreach (System.Diagnostics.Process p in pp)
+                System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcesses();
+                foreach (System.Diagnostics.Process p in processes)
                 {
                     if (p.ProcessName == "House")
                     {
