@@ -325,7 +325,7 @@ namespace Util
         public static string GetWeek()
         {
             string[] Day = new string[] { "星期日", "星期一", "星期二", "星期三", "星期四", "星期五", "星期六" };
-            return Day[Convert.ToInt32(System.DateTime.Now.DayOfWeek.ToString("d"))].ToString();
+            return Day[(int)DateTime.Now.DayOfWeek];
         }
 
 
@@ -409,7 +409,7 @@ namespace Util
                 System.TimeSpan ts = ts1.Subtract(ts2).Duration();
                 if (Flag == "Y")
                 {
-                    dateDiff = ts.TotalDays / 365; ;
+                    dateDiff = ts.TotalDays / 365;
                 }
                 else if (Flag == "D")
                 {
