@@ -1,7 +1,7 @@
 namespace Mivavik.WinPc {
     partial class FrmInfo {
         /// <summary>
-        /// Reguired designer variable.
+        /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 

@@ -52,7 +52,7 @@ namespace Mivavik.WinPc
         private void Button_Click(object sender, EventArgs e)
         {
             // The skin to apply is read back from the clicked button's own look and feel.
-            SetSkin((((SimpleButton)sender).LookAndFeel.SkinName));
+            SetSkin(((SimpleButton)sender).LookAndFeel.SkinName);
         }
     }
 }
