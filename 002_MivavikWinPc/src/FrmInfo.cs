@@ -41,8 +41,8 @@ namespace Mivavik.WinPc {
             this.lk_province.Text = Account.Province;
             this.lk_city.Text = Account.City;
         }
-        private object LoadCity(string _pid) {
-            if (!string.IsNullOrEmpty(_pid)) {
+        private object LoadCity(string parentId) {
+            if (!string.IsNullOrEmpty(parentId)) {
                 Dictionary<string, string> dic = new Dictionary<string, string>();
                 Tools.act = Tools.Act.Find_Area.ToString();
                 dic.Add("act", Tools.act);
@@ -52,7 +52,7 @@ namespace Mivavik.WinPc {
                 dic.Add("model", Tools.model);
                 dic.Add("version", Tools.version);
                 dic.Add("source", Tools.source.ToString());
-                dic.Add("parentid", _pid);
+                dic.Add("parentid", parentId);
                 var result = Tools.SendUrl(dic, "POST");
                 if (!string.IsNullOrEmpty(result)) {
                     var v = JsonConvert.DeserializeObject<dynamic>(result);
